@@ -59,7 +59,7 @@ namespace Zallelor.EPrime.EStudio.Packages
 			_unInitPackages		= "";
 			_references			= new ArrayList();
 			_routines			= new ArrayList();
-			_schemaVersion		= new ZallelorVersion();
+			_schemaVersion		= GetSchemaVersion();
 			_certifiedInfo		= null;
 			_packageFeatures	= 0;
 
@@ -206,11 +206,11 @@ namespace Zallelor.EPrime.EStudio.Packages
 					{
 						case ZallelorVersion.CompareStatus.Newer:
 						{
-							throw new SchemaVersionOlderException();
+							throw new SchemaVersionNewerException();
 						}
 						case ZallelorVersion.CompareStatus.Older:
 						{
-							throw new SchemaVersionNewerException();
+							throw new SchemaVersionOlderException();
 						}
 						default:
 						{
@@ -646,6 +646,27 @@ namespace Zallelor.EPrime.EStudio.Packages
 	public class SchemaVersionOlderException: SchemaVersionMismatchException
 	{
 		public SchemaVersionOlderException() : base("The schema version is older than expected.")
+		{
+		}
+	}
+
+	public class SchemaVersionNewerException: SchemaVersionMismatchException
+	{
+		public SchemaVersionNewerException() : base("The schema version is newer than expected.")
+		{
+		}
+	}
+
+	public class SchemaVersionMismatchException: ZallelorException
+	{
+		public SchemaVersionMismatchException(string message) : base(message)
+		{
+		}
+	}
+
+	public class InvalidPackageException: ZallelorException
+	{
+		public InvalidPackageException() : base("The file is not a valid package.")
 		{
 		}
 	}
