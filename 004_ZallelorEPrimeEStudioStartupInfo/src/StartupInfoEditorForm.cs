@@ -1282,7 +1282,11 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
         /// <param name="value">The value.</param>
         private void AddNewProperty(string name, string value)
         {
-            dgvProperties.Rows.Add(new string[] { name, value });
+            // The cells are filled before the row is added, because Mono's Rows.Add(values) raises
+            // RowsAdded while the cells are still null, which would open the name dialog.
+            DataGridViewRow row = new DataGridViewRow();
+            row.CreateCells(dgvProperties, name, value);
+            dgvProperties.Rows.Add(row);
         }
         /// <summary>
         /// Updates the selected row label.
@@ -2207,8 +2211,9 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
             using (FindPropertyForm f = new FindPropertyForm())
             {
                 f.FindRequested += OnFindRequested;
-                // Each time the Find dialog opens, the search starts again from the first row.
-                _lastRowFound = dgvProperties.Rows[dgvProperties.Rows.GetFirstRow(DataGridViewElementStates.None)];
+                // Each time the Find dialog opens, the search starts again from the first row. Every
+                // row is visible, and Mono finds no row for DataGridViewElementStates.None.
+                _lastRowFound = dgvProperties.Rows[dgvProperties.Rows.GetFirstRow(DataGridViewElementStates.Visible)];
                 f.ShowDialog();
             }
         }
@@ -2230,13 +2235,13 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
                             dgvProperties.FirstDisplayedScrollingRowIndex = _lastRowFound.Index;
                             // The cursor moves past the hit so that the next Find Next goes on
                             // after it.
-                            _lastRowFound = dgvProperties.Rows[dgvProperties.Rows.GetNextRow(_lastRowFound.Index, DataGridViewElementStates.None)];
+                            _lastRowFound = dgvProperties.Rows[dgvProperties.Rows.GetNextRow(_lastRowFound.Index, DataGridViewElementStates.Visible)];
                             (sender as FindPropertyForm).DisplayMessage("Entry Found", FindPropertyForm.CurrentDocumentPosition.Other);
                             return;
                         }
                         else
                         {
-                            _lastRowFound = dgvProperties.Rows[dgvProperties.Rows.GetNextRow(_lastRowFound.Index, DataGridViewElementStates.None)];
+                            _lastRowFound = dgvProperties.Rows[dgvProperties.Rows.GetNextRow(_lastRowFound.Index, DataGridViewElementStates.Visible)];
                             continue;
                         }
                     }// for i
@@ -2259,7 +2264,7 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
                             }
                             else
                             {
-                                _lastRowFound = dgvProperties.Rows[dgvProperties.Rows.GetPreviousRow(_lastRowFound.Index, DataGridViewElementStates.None)];
+                                _lastRowFound = dgvProperties.Rows[dgvProperties.Rows.GetPreviousRow(_lastRowFound.Index, DataGridViewElementStates.Visible)];
                                 (sender as FindPropertyForm).DisplayMessage("Entry found", FindPropertyForm.CurrentDocumentPosition.Other);
                                 return;
                             }
@@ -2268,7 +2273,7 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
                         {
                             if (_lastRowFound.Index > 0)
                             {
-                                _lastRowFound = dgvProperties.Rows[dgvProperties.Rows.GetPreviousRow(_lastRowFound.Index, DataGridViewElementStates.None)];
+                                _lastRowFound = dgvProperties.Rows[dgvProperties.Rows.GetPreviousRow(_lastRowFound.Index, DataGridViewElementStates.Visible)];
                                 continue;
                             }
                         }
@@ -2389,6 +2394,11 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
             {
                 e.Cancel = true;
             }
+            else
+            {
+                Settings.Default.LastDesktopLocation = this.DesktopLocation;
+                Settings.Default.Save();
+            }
         }
         #endregion
 
@@ -2421,6 +2431,10 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
             _dataMode = DataModeEnum.Dictionary;
             // The passed dictionary becomes the baseline, so IsDirty compares the grid against it.
             CleanDocument = kvps;
+            foreach (KeyValuePair<string, string> kvp in kvps)
+            {
+                AddNewProperty(kvp.Key, kvp.Value);
+            }
             _isDataSourceDirty = false;
             NameOfCurrentDoc = "E-Rat StartupInfo Values";
             // OK comes only from Save in dictionary mode. Any other way of closing returns null.
