@@ -49,6 +49,15 @@ namespace Zallelor.Tests
         }
 
         /// <summary>
+        /// Calls one of the form's private methods, as its own event wiring would.
+        /// </summary>
+        public void Call(string method, params object[] args)
+        {
+            Type[] types = args.Select(arg => arg == null ? typeof(object) : arg.GetType()).ToArray();
+            typeof(StartupInfoEditorForm).GetMethod(method, Private, null, types, null).Invoke(Form, args);
+        }
+
+        /// <summary>
         /// Clicks a menu item, tool button or button of the form.
         /// </summary>
         public void Click(string item)

@@ -11,20 +11,8 @@ using Zallelor.EPrime.EStudio.StartupInfo.UI.Properties;
 
 namespace Zallelor.Tests
 {
-    public class EditorTests : IDisposable
+    public class EditorTests : TempFolderTests
     {
-        private readonly string _dir = Path.Combine(Path.GetTempPath(), "EditorTests" + Guid.NewGuid().ToString("N"));
-
-        public EditorTests()
-        {
-            Directory.CreateDirectory(_dir);
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(_dir, true);
-        }
-
         private string WriteFile(string name, params string[] namesAndValues)
         {
             Dictionary<string, string> properties = new Dictionary<string, string>();
@@ -32,7 +20,7 @@ namespace Zallelor.Tests
             {
                 properties.Add(namesAndValues[i], namesAndValues[i + 1]);
             }
-            string path = Path.Combine(_dir, name);
+            string path = Path.Combine(TempDir, name);
             new StartupInfoWriter().WriteDictionary(properties, path);
             return path;
         }
@@ -102,7 +90,7 @@ namespace Zallelor.Tests
         [Fact]
         public void CreateNamesANewDocumentThatAddAndSaveFill()
         {
-            string path = Path.Combine(_dir, "new.xml");
+            string path = Path.Combine(TempDir, "new.xml");
             Editor.Run(() =>
             {
                 using (Editor editor = new Editor(new StartupInfoEditorForm(path, true), false))
@@ -127,7 +115,7 @@ namespace Zallelor.Tests
         [Fact]
         public void APathThatDoesNotExistIsReportedAndLeavesAnUntitledDocument()
         {
-            string path = Path.Combine(_dir, "missing.xml");
+            string path = Path.Combine(TempDir, "missing.xml");
             string caption = null;
             Editor.Run(() =>
             {
@@ -173,7 +161,7 @@ namespace Zallelor.Tests
                 itemFor(gone).PerformClick();
                 Assert.Equal(new[] { "A" }, editor.Names);
 
-                typeof(StartupInfoEditorForm).GetMethod("Open", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(string) }, null).Invoke(editor.Form, new object[] { kept });
+                editor.Call("Open", kept);
                 File.Delete(gone);
                 AnswerMessageBox(DialogResult.OK);
                 itemFor(gone).PerformClick();
@@ -489,7 +477,7 @@ namespace Zallelor.Tests
                         Editor.Control<TextBox>(dialog, "txtNew").Text = "|";
                         Editor.Control<Button>(dialog, "btnOK").PerformClick();
                     });
-                    typeof(StartupInfoEditorForm).GetMethod("OnChangeDelimiter_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(editor.Form, new object[] { null, EventArgs.Empty });
+                    editor.Call("OnChangeDelimiter_Click", null, EventArgs.Empty);
 
                     Assert.Equal(new[] { "1|2", "3" }, editor.Column(1));
                     Assert.Equal("|", Settings.Default.Delimiter);

@@ -7,23 +7,11 @@ using Zallelor.EPrime.EStudio.Packages;
 
 namespace Zallelor.Tests
 {
-    public class PackageTests : IDisposable
+    public class PackageTests : TempFolderTests
     {
-        private readonly string _dir = Path.Combine(Path.GetTempPath(), "PackageTests" + Guid.NewGuid().ToString("N"));
-
-        public PackageTests()
-        {
-            Directory.CreateDirectory(_dir);
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(_dir, true);
-        }
-
         private string PathOf(string name)
         {
-            return Path.Combine(_dir, name);
+            return Path.Combine(TempDir, name);
         }
 
         [Fact]

@@ -11,20 +11,8 @@ using Zallelor.EPrime.EStudio.StartupInfo.UI.Properties;
 
 namespace Zallelor.Tests
 {
-    public class StartupInfoDataTests : IDisposable
+    public class StartupInfoDataTests : TempFolderTests
     {
-        private readonly string _dir = Path.Combine(Path.GetTempPath(), "StartupInfoDataTests" + Guid.NewGuid().ToString("N"));
-
-        public StartupInfoDataTests()
-        {
-            Directory.CreateDirectory(_dir);
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(_dir, true);
-        }
-
         private static List<XmlDocBase.MessageToUserEventArgs> MessagesOf(XmlDocBase doc)
         {
             List<XmlDocBase.MessageToUserEventArgs> messages = new List<XmlDocBase.MessageToUserEventArgs>();
@@ -35,7 +23,7 @@ namespace Zallelor.Tests
         [Fact]
         public void WhatTheWriterWritesTheReaderReadsInFileOrder()
         {
-            string path = Path.Combine(_dir, "props.xml");
+            string path = Path.Combine(TempDir, "props.xml");
             Dictionary<string, string> properties = new Dictionary<string, string>() { { "Zeta", "1" }, { "Alpha", "640;800" }, { "Empty", "" }, { "Odd", "<&>\"" } };
 
             new StartupInfoWriter().WriteDictionary(properties, path);
@@ -48,12 +36,12 @@ namespace Zallelor.Tests
         [Fact]
         public void AFileTheReaderCanNotReadGivesFalseAndAnErrorMessage()
         {
-            string broken = Path.Combine(_dir, "broken.xml");
+            string broken = Path.Combine(TempDir, "broken.xml");
             File.WriteAllText(broken, "<StartupInfo><Property Name=\"A\">");
-            string other = Path.Combine(_dir, "names.xml");
+            string other = Path.Combine(TempDir, "names.xml");
             File.WriteAllText(other, Resources.PredefinedNames);
 
-            foreach (string path in new[] { Path.Combine(_dir, "missing.xml"), broken, other })
+            foreach (string path in new[] { Path.Combine(TempDir, "missing.xml"), broken, other })
             {
                 StartupInfoReader reader = new StartupInfoReader();
                 List<XmlDocBase.MessageToUserEventArgs> messages = MessagesOf(reader);
@@ -77,7 +65,7 @@ namespace Zallelor.Tests
 
             PredefinedNamesReader missing = new PredefinedNamesReader();
             List<XmlDocBase.MessageToUserEventArgs> messages = MessagesOf(missing);
-            Assert.False(missing.LoadPredefinedNames(Path.Combine(_dir, "missing.xml")));
+            Assert.False(missing.LoadPredefinedNames(Path.Combine(TempDir, "missing.xml")));
             Assert.True(messages.Single().IsError);
             Assert.Empty(missing.GetNameList(true, "."));
         }
