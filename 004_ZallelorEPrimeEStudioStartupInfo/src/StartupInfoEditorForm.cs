@@ -2397,6 +2397,9 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
             else
             {
                 Settings.Default.LastDesktopLocation = this.DesktopLocation;
+                // Mono's settings provider writes a user setting still at its default as an empty
+                // value, so the delimiter is set to itself to be saved as it stands.
+                Settings.Default.Delimiter = Settings.Default.Delimiter;
                 Settings.Default.Save();
             }
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -430,6 +431,23 @@ namespace Zallelor.Tests
                 Assert.Equal("2", ReadFile(path)["A"]);
                 Assert.Equal(editor.Form.DesktopLocation, Settings.Default.LastDesktopLocation);
             });
+        }
+
+        [Fact]
+        public void ExitOnAFreshMachineLeavesTheDelimiterForTheNextStart()
+        {
+            // With no user.config yet, the delimiter is read from its default; the first read loads
+            // the settings' values.
+            Assert.NotNull(Settings.Default.Delimiter);
+            SettingsPropertyValue delimiter = Settings.Default.PropertyValues["Delimiter"];
+            delimiter.SerializedValue = null;
+            delimiter.Deserialized = false;
+            Assert.Equal(";", Settings.Default.Delimiter);
+
+            WithFile(WriteFile("fresh.xml", "A", "1"), editor => editor.Click("mnuFileExit"));
+
+            Settings.Default.Reload();
+            Assert.Equal(";", Settings.Default.Delimiter);
         }
 
         [Fact]
