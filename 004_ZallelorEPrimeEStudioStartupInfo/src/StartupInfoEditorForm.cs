@@ -1162,6 +1162,9 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
         {
             if (dgvProperties.SelectedRows.Count > 0)
             {
+                // Mono's grid writes its editor's old text back into the cell when the edit ends,
+                // even with nothing typed, so the focus leaves the grid first.
+                this.btnAdd.Focus();
                 // The dialog checks each name with IsNameValid and receives the count of selected
                 // rows it will rename.
                 using (NameForm nForm = new NameForm(_predefinedNames, dgvProperties.SelectedRows.Count))
@@ -1194,6 +1197,8 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
         /// </summary>
         private void MoveSelectedDown()
         {
+            // The focus leaves the grid first, for the same reason as in ShowRenameDlg.
+            this.btnAdd.Focus();
             List<int> indeces = new List<int>(dgvProperties.SelectedRows.Count);
 
             foreach (DataGridViewRow row in dgvProperties.SelectedRows)
@@ -1234,6 +1239,8 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
         /// </summary>
         private void MoveSelectedUp()
         {
+            // The focus leaves the grid first, for the same reason as in ShowRenameDlg.
+            this.btnAdd.Focus();
             List<int> indeces = new List<int>(dgvProperties.SelectedRows.Count);
 
             foreach (DataGridViewRow row in dgvProperties.SelectedRows)

@@ -299,6 +299,36 @@ namespace Zallelor.Tests
         }
 
         [Fact]
+        public void NameAndMoveUpKeepTheirResultWhenTheNameCellsEditorEnds()
+        {
+            string path = WriteFile("editor.xml", "A", "1", "B", "2");
+            WithFile(path, editor =>
+            {
+                // A click on a name cell selects its row and opens the cell's editor, and a click
+                // on another row ends that edit.
+                Action<int> clickName = row =>
+                {
+                    editor.Grid.CurrentCell = editor.Grid[0, row];
+                    editor.Grid.BeginEdit(true);
+                };
+                clickName(0);
+                Editor.WhenShown("NameForm", dialog =>
+                {
+                    Editor.Control<ComboBox>(dialog, "cboName").Text = "Beta.Rate";
+                    Editor.Control<Button>(dialog, "btnOK").PerformClick();
+                });
+                editor.Click("mnuRenameProperty");
+                editor.Grid.CurrentCell = editor.Grid[0, 1];
+                Assert.Equal(new[] { "Beta.Rate", "B" }, editor.Names);
+
+                clickName(1);
+                editor.Click("mnuMoveUp");
+                editor.Grid.CurrentCell = editor.Grid[0, 0];
+                Assert.Equal(new[] { "B", "Beta.Rate" }, editor.Names);
+            });
+        }
+
+        [Fact]
         public void SortOrdersTheRowsByNameOnAWorkerAndGivesTheFormBack()
         {
             string path = WriteFile("sort.xml", "b", "1", "C", "2", "a", "3");
