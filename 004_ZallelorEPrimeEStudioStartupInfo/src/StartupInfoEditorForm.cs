@@ -1307,17 +1307,26 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
             lblRowsSelected.Visible = Convert.ToBoolean(selected);
         } 
         /// <summary>
-        /// The new row is skipped. Null cells become empty strings through Convert.ToString. Keys
-        /// are case-sensitive, and a repeated name makes Dictionary.Add throw, which is swallowed,
-        /// so only the first row with that name is kept. For example, rows A=1, A=2, b=3 give {A:1,
-        /// b:3}.
+        /// Mono's grid turns its new row into a real one when it starts editing it, as it does when
+        /// an empty document opens and after Remove, so a row with neither a name nor a value counts
+        /// as the new row: it is neither marked nor saved.
+        /// </summary>
+        private static bool IsNewOrBlankRow(DataGridViewRow row)
+        {
+            return row.IsNewRow || (string.IsNullOrEmpty(Convert.ToString(row.Cells[0].Value)) && string.IsNullOrEmpty(Convert.ToString(row.Cells[1].Value)));
+        }
+        /// <summary>
+        /// The new row and blank rows are skipped. Null cells become empty strings through
+        /// Convert.ToString. Keys are case-sensitive, and a repeated name makes Dictionary.Add throw,
+        /// which is swallowed, so only the first row with that name is kept. For example, rows A=1,
+        /// A=2, b=3 give {A:1, b:3}.
         /// </summary>
         private Dictionary<string, string> GetPropertiesAsDictionary()
         {
             Dictionary<string, string> dict = new Dictionary<string, string>();
             foreach (DataGridViewRow row in dgvProperties.Rows)
             {
-                if (!row.IsNewRow)
+                if (!IsNewOrBlankRow(row))
                 {
                     try
                     {
@@ -1772,11 +1781,11 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
         {
             foreach (DataGridViewRow rowBase in dgvProperties.Rows)
             {
-                if (!rowBase.IsNewRow)
+                if (!IsNewOrBlankRow(rowBase))
                 {
                     foreach (DataGridViewRow rowOther in dgvProperties.Rows)
                     {
-                        if (rowOther != rowBase && !rowOther.IsNewRow)
+                        if (rowOther != rowBase && !IsNewOrBlankRow(rowOther))
                         {
                             // Names are compared case-sensitively and ordinally, the same as the
                             // dictionary keys, so "Foo" and "foo" do not conflict. Every pair is
@@ -1796,7 +1805,7 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
         {
             foreach (DataGridViewRow row in dgvProperties.Rows)
             {
-                if (!row.IsNewRow && !IsNameValid(Convert.ToString(row.Cells[0].Value)))
+                if (!IsNewOrBlankRow(row) && !IsNameValid(Convert.ToString(row.Cells[0].Value)))
                 {
                     row.Cells[0].Style.BackColor = Color.IndianRed;
                 }
@@ -1806,7 +1815,7 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
         {
             foreach (DataGridViewRow row in dgvProperties.Rows)
             {
-                if (!row.IsNewRow)
+                if (!IsNewOrBlankRow(row))
                 {
                     if (string.IsNullOrEmpty(Convert.ToString(row.Cells[0].Value)) || string.IsNullOrEmpty(Convert.ToString(row.Cells[1].Value)))
                     {
@@ -2064,6 +2073,9 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
         }
         private void OnAdd_Click(object sender, EventArgs e)
         {
+            // Mono's grid loses a row added while it edits its new row, as it does after Remove,
+            // so the focus leaves the grid first.
+            this.btnAdd.Focus();
             dgvProperties.ClearSelection();
             // One row with null cells is added, and OnProperties_RowsAdded treats that as a
             // request to name it.

@@ -19,16 +19,11 @@ namespace Zallelor.Tests
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        /// <param name="show">false leaves the form hidden; Mono's grid turns its new row into a
-        /// real one once it takes the focus with no other row to start on.</param>
-        public Editor(StartupInfoEditorForm form, bool show = true)
+        public Editor(StartupInfoEditorForm form)
         {
             Form = form;
-            if (show)
-            {
-                Form.Show();
-                Application.DoEvents();
-            }
+            Form.Show();
+            Application.DoEvents();
         }
 
         public StartupInfoEditorForm Form { get; private set; }

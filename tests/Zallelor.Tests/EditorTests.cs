@@ -89,26 +89,45 @@ namespace Zallelor.Tests
         }
 
         [Fact]
-        public void CreateNamesANewDocumentThatAddAndSaveFill()
+        public void CreateNamesANewDocumentThatAddRemoveAndSaveFill()
         {
             string path = Path.Combine(TempDir, "new.xml");
             Editor.Run(() =>
             {
-                using (Editor editor = new Editor(new StartupInfoEditorForm(path, true), false))
+                // Shown, the empty document's grid takes the focus on its new row, and Remove puts
+                // the focus back there; Mono makes that row a real, blank one.
+                using (Editor editor = new Editor(new StartupInfoEditorForm(path, true)))
                 {
                     Assert.Equal("new.xml", editor.Form.NameOfCurrentDoc);
                     Assert.False(File.Exists(path));
 
-                    Editor.WhenShown("NameForm", dialog =>
+                    Action<string, string> add = (name, value) =>
                     {
-                        Editor.Control<ComboBox>(dialog, "cboName").Text = "Session.Subject";
-                        Editor.Control<Button>(dialog, "btnOK").PerformClick();
-                    });
-                    editor.Click("mnuAddProperty");
-                    editor.Grid.Rows[0].Cells[1].Value = "7";
+                        Editor.WhenShown("NameForm", dialog =>
+                        {
+                            Editor.Control<ComboBox>(dialog, "cboName").Text = name;
+                            Editor.Control<Button>(dialog, "btnOK").PerformClick();
+                        });
+                        editor.Click("mnuAddProperty");
+                        Editor.WhenShown("ValuePopupForm", dialog =>
+                        {
+                            Editor.Control<TextBox>(dialog, "txtValue").Text = value;
+                            Editor.Control<Button>(dialog, "btnOK").PerformClick();
+                        });
+                        editor.Click("mnuEditValue");
+                    };
+                    add("Session.Subject", "1");
+                    Assert.False(editor.Property<bool>("PropertyErrorsExist"));
                     editor.Click("mnuFileSave");
+                    Assert.Equal(new Dictionary<string, string>() { { "Session.Subject", "1" } }, ReadFile(path));
 
-                    Assert.Equal(new Dictionary<string, string>() { { "Session.Subject", "7" } }, ReadFile(path));
+                    add("Display.Width", "640");
+                    AnswerMessageBox(DialogResult.Yes);
+                    editor.Click("mnuRemoveProperty");
+                    add("Alpha", "x");
+                    Assert.False(editor.Property<bool>("PropertyErrorsExist"));
+                    editor.Click("mnuFileSave");
+                    Assert.Equal(new Dictionary<string, string>() { { "Session.Subject", "1" }, { "Alpha", "x" } }, ReadFile(path));
                 }
             });
         }
