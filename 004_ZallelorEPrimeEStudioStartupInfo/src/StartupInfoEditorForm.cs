@@ -1519,6 +1519,8 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
                     if (!PropertyErrorsExist)
                     {
                         Save();
+                        // A cancelled or failed Save leaves the changes unsaved, and they are kept.
+                        if (IsDirty) { return; }
                     }
                     else
                     {
@@ -1596,10 +1598,12 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
         private void Save()
         {
             #region Handling E-Rat specific scenarios
-            // In dictionary mode nothing is written. Setting DialogResult closes the modal form,
-            // and Edit then returns the grid contents.
+            // In dictionary mode nothing is written. The grid becomes the baseline, so closing does
+            // not ask to save again. Setting DialogResult closes the modal form, and Edit then
+            // returns the grid contents.
             if (_dataMode != DataModeEnum.File)
             {
+                CleanDocument = GetPropertiesAsDictionary();
                 this.DialogResult = DialogResult.OK;
                 return;
             }
@@ -1617,6 +1621,9 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
                     _writer.MessageToUser += OnMessageToUser;
                     Dictionary<string, string> properties = GetPropertiesAsDictionary();
                     _writer.WriteDictionary(properties, PathOfCurrentDoc);
+                    // The grid becomes the clean baseline only once it is written.
+                    CleanDocument = GetPropertiesAsDictionary();
+                    _isDataSourceDirty = false;
                     _mruCollection1.Add(PathOfCurrentDoc);
                     _mruCollection1.Save();
                     _openFileDirectory = new FileInfo(PathOfCurrentDoc).Directory;
@@ -1625,11 +1632,6 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
 
             }
             catch (Exception ex) { DisplayException(ex); }
-            finally
-            { 
-                CleanDocument = GetPropertiesAsDictionary();
-                _isDataSourceDirty = false;
-            }
         }
         private void SaveAs()
         {
@@ -1645,6 +1647,9 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
                         _writer.MessageToUser += OnMessageToUser;
                         Dictionary<string, string> properties = GetPropertiesAsDictionary();
                         _writer.WriteDictionary(properties, PathOfCurrentDoc);
+                        // The grid becomes the clean baseline only once it is written.
+                        CleanDocument = GetPropertiesAsDictionary();
+                        _isDataSourceDirty = false;
                         _mruCollection1.Add(PathOfCurrentDoc);
                         _mruCollection1.Save();
                         _openFileDirectory = new FileInfo(PathOfCurrentDoc).Directory;
@@ -1654,11 +1659,6 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
 
             }
             catch (Exception ex) { DisplayException(ex); }
-            finally
-            {
-                CleanDocument = GetPropertiesAsDictionary();
-                _isDataSourceDirty = false;
-            }
         }
         private DialogResult PromptSaveChanges()
         {
@@ -1684,6 +1684,8 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
                 if (!PropertyErrorsExist)
                 {
                     Save();
+                    // A cancelled or failed Save leaves the changes unsaved, and they are kept.
+                    if (IsDirty) { return; }
                 }
                 else
                 {
@@ -1729,6 +1731,8 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
                 if (!PropertyErrorsExist)
                 {
                     Save();
+                    // A cancelled or failed Save leaves the changes unsaved, and they are kept.
+                    if (IsDirty) { return false; }
                 }
                 else
                 {
@@ -1740,11 +1744,11 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
             {
                 return false;
             }
-            else
+            else if (this.DialogResult != DialogResult.OK)
             {
-                // This is reached when the user answers No or there were no changes. Edit then
-                // sees Cancel and returns null. A false return tells the FormClosing handler to
-                // cancel the close.
+                // This is reached when the user answers No or there were no changes, and Save has
+                // not closed the form in dictionary mode. Edit then sees Cancel and returns null. A
+                // false return tells the FormClosing handler to cancel the close.
                 this.DialogResult = DialogResult.Cancel;
             }
             return true;
@@ -1972,6 +1976,8 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
                     if (!PropertyErrorsExist)
                     {
                         Save();
+                        // A cancelled or failed Save leaves the changes unsaved, and they are kept.
+                        if (IsDirty) { return; }
                     }
                     else
                     {

@@ -169,6 +169,38 @@ namespace Zallelor.Tests
         }
 
         [Fact]
+        public void ACancelledSaveAsKeepsTheChangesAndTheWindow()
+        {
+            WithFile(WriteFile("cancel.xml", "A", "1"), editor =>
+            {
+                Action cancelSaveAs = () => Editor.WhenShown("DialogForm", dialog => dialog.DialogResult = DialogResult.Cancel);
+                editor.Grid.Rows[0].Cells[1].Value = "2";
+                cancelSaveAs();
+                editor.Click("mnuFileSaveAs");
+                Assert.True(editor.Property<bool>("IsDirty"));
+
+                // Pasted into an Untitled document, the row is saved through Save As, from the menu
+                // and from the prompts of New and Exit.
+                editor.Select(0);
+                editor.Click("btnCopy");
+                AnswerMessageBox(DialogResult.No);
+                editor.Click("mnuFileNew");
+                editor.Click("btnPaste");
+                cancelSaveAs();
+                editor.Click("mnuFileSave");
+                AnswerMessageBox(DialogResult.Yes);
+                cancelSaveAs();
+                editor.Click("mnuFileNew");
+                Assert.Equal(new[] { "A" }, editor.Names);
+                AnswerMessageBox(DialogResult.Yes);
+                cancelSaveAs();
+                editor.Click("mnuFileExit");
+                Assert.True(editor.Form.Visible);
+                Assert.Equal(new[] { "A" }, editor.Names);
+            });
+        }
+
+        [Fact]
         public void ARecentFileThatIsGoneIsDroppedFromTheMenu()
         {
             string gone = WriteFile("gone.xml", "A", "1");
@@ -505,6 +537,7 @@ namespace Zallelor.Tests
             Dictionary<string, string> kvps = new Dictionary<string, string>() { { "A", "1" }, { "B", "2" } };
             Dictionary<string, string> saved = null;
             Dictionary<string, string> closed = new Dictionary<string, string>();
+            string prompt = null;
             Editor.Run(() =>
             {
                 using (StartupInfoEditorForm form = new StartupInfoEditorForm())
@@ -515,7 +548,8 @@ namespace Zallelor.Tests
                         Assert.Equal(new[] { "A", "B" }, editor.Names);
                         Assert.False(editor.Get<ToolStripMenuItem>("mnuFileSave").Visible);
                         editor.Grid.Rows[1].Cells[1].Value = "3";
-                        AnswerMessageBox(DialogResult.Yes);
+                        // Save closes the form without asking to save again; No would lose the edit.
+                        AnswerMessageBox(DialogResult.No, text => prompt = text);
                         editor.Click("mnuFileSave");
                     });
                     saved = form.Edit(kvps);
@@ -528,6 +562,7 @@ namespace Zallelor.Tests
             });
 
             Assert.Equal(new Dictionary<string, string>() { { "A", "1" }, { "B", "3" } }, saved);
+            Assert.Null(prompt);
             Assert.Null(closed);
         }
 
