@@ -155,7 +155,7 @@ internal partial class Module1
     /// device context is released. A nonzero p2 forces the palette into the background. The
     /// selection takes effect only after RealizePalette.
     /// </summary>
-    [DllImport("mfc80.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("GDI32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public unsafe static extern HPALETTE__* SelectPalette(HDC__* p0, HPALETTE__* p1, int p2);
 
     /// <summary>
@@ -1244,14 +1244,14 @@ internal partial class Module1
     /// values and in bytes for binary ones. A zero result or a zero length means the value is
     /// absent.
     /// </summary>
-    [DllImport("KERNEL32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("VERSION.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     public unsafe static extern int VerQueryValueW(void* p0, char* p1, void** p2, uint* p3);
 
     /// <summary>
     /// p1 is ignored and passed as zero, and p2 is the buffer size taken from
     /// GetFileVersionInfoSizeW.
     /// </summary>
-    [DllImport("KERNEL32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("VERSION.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     public unsafe static extern int GetFileVersionInfoW(char* p0, uint p1, uint p2, void* p3);
 
     /// <summary>
@@ -1259,14 +1259,14 @@ internal partial class Module1
     /// read. p1 is always set to zero. The buffer for GetFileVersionInfoW must be at least this
     /// size.
     /// </summary>
-    [SuppressUnmanagedCodeSecurity, DllImport("KERNEL32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity, DllImport("VERSION.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public unsafe static extern uint GetFileVersionInfoSizeW(char* p0, uint* p1);
 
     /// <summary>
     /// p2 is the buffer size in characters. A result equal to p2 means the path was cut short and
     /// may lack its terminator. Zero means failure, and a null module handle names the executable.
     /// </summary>
-    [SuppressUnmanagedCodeSecurity, DllImport("USER32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity, DllImport("KERNEL32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public unsafe static extern uint GetModuleFileNameW(HINSTANCE__* p0, char* p1, uint p2);
 
     [DllImport("MFCMIFC80.DLL", CallingConvention=CallingConvention.ThisCall, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
@@ -1315,7 +1315,7 @@ internal partial class Module1
     /// <summary>
     /// A menu loaded here and never attached to a window has to be destroyed by the caller.
     /// </summary>
-    [DllImport("MFCMIFC80.DLL", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("USER32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     public unsafe static extern HMENU__* LoadMenuW(HINSTANCE__* p0, char* p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("MFCMIFC80.DLL", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
@@ -1476,7 +1476,7 @@ internal partial class Module1
     /// <summary>
     /// The color is packed as 0x00BBGGRR, with red in the lowest byte.
     /// </summary>
-    [DllImport("GDI32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("USER32.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern uint GetSysColor(int p0);
 
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged), DllImport("MFC80.DLL", CallingConvention=CallingConvention.StdCall, SetLastError=true)]
