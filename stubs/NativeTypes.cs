@@ -1,4 +1,4 @@
-// Stand-in for the native headers of the Windows desktop program whose calls 001_part/src/Module1.cs
+// Stand-in for the native headers of the Windows desktop program whose calls Module1/src/Module1.cs
 // declares: MFC, ATL, Win32 and C++ library types. Their bodies live in Windows DLLs that these machines
 // cannot have, so each type is declared empty, only so that the declarations compile. Nothing runs them.
 
