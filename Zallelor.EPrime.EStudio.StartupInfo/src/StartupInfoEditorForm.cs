@@ -537,9 +537,7 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
             // 
             this.mnuMoveUp.Image = global::Zallelor.EPrime.EStudio.StartupInfo.UI.Properties.Resources.UpArrow16;
             this.mnuMoveUp.Name = "mnuMoveUp";
-            this.mnuMoveUp.ShortcutKeys = ((System.Windows.Forms.Keys)((((System.Windows.Forms.Keys.RButton | System.Windows.Forms.Keys.MButton)
-                        | System.Windows.Forms.Keys.Space)
-                        | System.Windows.Forms.Keys.Control)));
+            this.mnuMoveUp.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Up)));
             this.mnuMoveUp.Size = new System.Drawing.Size(203, 22);
             this.mnuMoveUp.Text = "Move Up";
             this.mnuMoveUp.Click += new System.EventHandler(this.OnButtonUp_Click);
@@ -548,8 +546,7 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
             // 
             this.mnuMoveDown.Image = global::Zallelor.EPrime.EStudio.StartupInfo.UI.Properties.Resources.DownArrow16;
             this.mnuMoveDown.Name = "mnuMoveDown";
-            this.mnuMoveDown.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Back | System.Windows.Forms.Keys.Space)
-                        | System.Windows.Forms.Keys.Control)));
+            this.mnuMoveDown.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Down)));
             this.mnuMoveDown.Size = new System.Drawing.Size(203, 22);
             this.mnuMoveDown.Text = "Move Down";
             this.mnuMoveDown.Click += new System.EventHandler(this.OnButtonDown_Click);
