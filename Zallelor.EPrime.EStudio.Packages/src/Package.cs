@@ -5,7 +5,6 @@ using System.IO;
 using System.Xml.Serialization;
 
 using Zallelor.Common;
-using Zallelor.EPrime.EStudio.Packages;
 
 namespace Zallelor.EPrime.EStudio.Packages
 {
@@ -513,7 +512,7 @@ namespace Zallelor.EPrime.EStudio.Packages
 				}
 				else
 				{
-					string fileTitle	= System.IO.Path.GetFileNameWithoutExtension(_filename);;
+					string fileTitle	= System.IO.Path.GetFileNameWithoutExtension(_filename);
 					if (fileTitle == null)
 					{
 						return "Untitled";

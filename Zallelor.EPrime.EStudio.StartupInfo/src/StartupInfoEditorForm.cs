@@ -1888,11 +1888,11 @@ namespace Zallelor.EPrime.EStudio.StartupInfo.UI
         /// </summary>
         private static void SwapRows(DataGridViewRow row1, DataGridViewRow row2)
         {
-            object tmp_category = row1.Cells[0].Value;
-            object tmp_label = row1.Cells[1].Value;
+            object tmpName = row1.Cells[0].Value;
+            object tmpValue = row1.Cells[1].Value;
 
             row1.SetValues(new object[] { row2.Cells[0].Value, row2.Cells[1].Value });
-            row2.SetValues(new object[] { tmp_category, tmp_label });
+            row2.SetValues(new object[] { tmpName, tmpValue });
         }
         /// <summary>
         /// This method receives messages passed from the IPS/PROPS Reader and Writer and displays them in an appropriate message
